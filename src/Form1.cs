@@ -127,7 +127,8 @@ namespace ImageToGcode {
             ReadParameter();
 
             // Converts lines per mm into dots per inch. Example: 10 lines/mm becomes 254 dpi.
-            // These values are only stored here; the loop uses laserResH and laserResV directly.
+            // These values only become the output bitmap's resolution; the loop uses laserResH
+            // and laserResV directly.
             imgResH = Convert.ToSingle(laserResH * 25.4);
             imgResV = Convert.ToSingle(laserResV * 25.4);
 
@@ -135,6 +136,7 @@ namespace ImageToGcode {
             // gives 200/20 = 10 lines/mm, so a 50 mm width becomes 500 pixels. The image is
             // resampled with the Sharp/Smooth interpolation choice.
             new_image = new Bitmap(resizeImage(_image, Convert.ToInt32(imgWidth_mm * laserResH), Convert.ToInt32(imgHeight_mm * laserResV)));
+            new_image.SetResolution(imgResH, imgResV);
 
             // Inversion and brightness, contrast and gamma are applied again to the
             // full-resolution image. The preview bitmaps are only used for display.
@@ -144,7 +146,9 @@ namespace ImageToGcode {
             new_image = correctImage(new_image, BrightnessTrackBar.Value / 100f, ContrastTrackBar.Value / 100f, GammaTrackBar.Value / 100f);
 
             // Rotate180FlipX is the same as a vertical flip. Image row 0 becomes the bottom row,
-            // matching G-code Y that increases away from the origin.
+            // matching G-code Y that increases away from the origin. It flips a fresh copy:
+            // libgdiplus ignores RotateFlip on a bitmap that a Graphics object has drawn on.
+            new_image = (Bitmap)new_image.Clone();
             new_image.RotateFlip(System.Drawing.RotateFlipType.Rotate180FlipX);
             imgWidth_pix = new_image.Width;
             imgHeight_pix = new_image.Height;
@@ -739,6 +743,9 @@ namespace ImageToGcode {
             // replaces it, so the new image always starts uninverted.
             if (InvertCheckBox.Checked == true) { InvertCheckBox.Checked = false; }
             _image = new Bitmap(path);
+            // A file that names no density (BMP, JPEG without one) reads as 0 dpi under libgdiplus
+            // and as 96 dpi on Windows.
+            if (_image.HorizontalResolution == 0) { _image.SetResolution(96, 96); }
             imgResH = _image.HorizontalResolution;
             imgResV = _image.VerticalResolution;
 

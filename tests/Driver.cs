@@ -1,8 +1,10 @@
 using System;
 using System.Drawing;
 using System.Drawing.Imaging;
+using System.Globalization;
 using System.IO;
 using System.Reflection;
+using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
 
 namespace ImageToGcode.Tests {
@@ -33,6 +35,89 @@ namespace ImageToGcode.Tests {
             return form;
         }
 
+        /// <summary>
+        /// Writes an image of the given gray levels, rows from the top, into this run's folder. A
+        /// PNG names its density, 254 dpi (10 pixels a mm), in a pHYs chunk, which libgdiplus does
+        /// not write by itself; a BMP names none.
+        /// </summary>
+        public static string Image(string name, params int[][] rows) {
+            string path = Path.Combine(Folder, name);
+            using (Bitmap bitmap = new Bitmap(rows[0].Length, rows.Length)) {
+                for (int y = 0; y < rows.Length; y++) {
+                    for (int x = 0; x < rows[y].Length; x++) { bitmap.SetPixel(x, y, Color.FromArgb(rows[y][x], rows[y][x], rows[y][x])); }
+                }
+                if (name.EndsWith(".bmp")) { bitmap.Save(path, ImageFormat.Bmp); return path; }
+                MemoryStream png = new MemoryStream();
+                bitmap.Save(png, ImageFormat.Png);
+                byte[] bytes = png.ToArray();
+                // pHYs: 10000 pixels a metre both ways, unit metre; it follows the 33 bytes of
+                // signature and IHDR.
+                byte[] chunk = { 0, 0, 0, 9, (byte)'p', (byte)'H', (byte)'Y', (byte)'s', 0, 0, 0x27, 0x10, 0, 0, 0x27, 0x10, 1, 0, 0, 0, 0 };
+                uint crc = 0xFFFFFFFF;
+                for (int i = 4; i < 17; i++) {
+                    crc ^= chunk[i];
+                    for (int k = 0; k < 8; k++) { crc = (crc >> 1) ^ (0xEDB88320 & (uint)-(int)(crc & 1)); }
+                }
+                crc = ~crc;
+                for (int i = 0; i < 4; i++) { chunk[17 + i] = (byte)(crc >> (24 - 8 * i)); }
+                using (FileStream file = File.Create(path)) {
+                    file.Write(bytes, 0, 33);
+                    file.Write(chunk, 0, chunk.Length);
+                    file.Write(bytes, 33, bytes.Length - 33);
+                }
+            }
+            return path;
+        }
+
+        /// <summary>Drops a file on the preview, as Explorer hands it over.</summary>
+        public static void Drop(this Form1 form, string path) {
+            form.Raise("panel1_DragDrop", new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { path }), 0, 0, 0, DragDropEffects.All, DragDropEffects.All));
+        }
+
+        /// <summary>Generate G-Code; returns the file written next to the image.</summary>
+        public static string Generate(this Form1 form, string image) {
+            form.Get<Button>("startButton").PerformClick();
+            return File.ReadAllText(Path.ChangeExtension(image, ".gcode"));
+        }
+
+        /// <summary>
+        /// Replays G-code on a grid of the given pitch, as a laser would burn it: a line with an S
+        /// word switches the laser on at that power, the OFF command switches it off, and a move
+        /// along X with the laser on burns the pixels whose centres it passes. Rows are returned
+        /// from the given top row down to Y 0, powers apart by spaces. S1 is the laser-on line's
+        /// standby power, not a burn.
+        /// </summary>
+        public static string Burned(string gcode, int rows, int columns, string offCommand = "M107", double pitch = 0.1) {
+            int[,] burned = new int[rows, columns];
+            double x = 0, y = 0;
+            int power = 0;
+            foreach (string line in gcode.Split('\n')) {
+                string code = line.Split(';')[0].Trim();
+                if (code == offCommand) { power = 0; }
+                double newX = x, newY = y;
+                foreach (string word in code.Split(' ')) {
+                    if (word.StartsWith("S")) { power = int.Parse(word.Substring(1)); }
+                    if (word.StartsWith("X") && code.StartsWith("G1")) { newX = double.Parse(word.Substring(1), CultureInfo.InvariantCulture); }
+                    if (word.StartsWith("Y") && code.StartsWith("G1")) { newY = double.Parse(word.Substring(1), CultureInfo.InvariantCulture); }
+                }
+                int row = (int)Math.Round(y / pitch);
+                if (power > 1 && newY == y && row < rows) {
+                    for (int column = 0; column < columns; column++) {
+                        double centre = (column + 0.5) * pitch;
+                        if (centre > Math.Min(x, newX) && centre < Math.Max(x, newX)) { burned[row, column] = power; }
+                    }
+                }
+                x = newX;
+                y = newY;
+            }
+            string picture = "";
+            for (int row = rows - 1; row >= 0; row--) {
+                for (int column = 0; column < columns; column++) { picture += (column == 0 ? "" : " ") + burned[row, column]; }
+                picture += "\n";
+            }
+            return picture;
+        }
+
         public static T Get<T>(this Form1 form, string name) where T : Control {
             return (T)form.Controls.Find(name, true)[0];
         }
@@ -49,7 +134,7 @@ namespace ImageToGcode.Tests {
             try {
                 typeof(Form1).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, e });
             } catch (TargetInvocationException ex) {
-                throw ex.InnerException;
+                ExceptionDispatchInfo.Capture(ex.InnerException).Throw();
             }
         }
     }
