@@ -100,7 +100,46 @@ namespace ImageToGcode {
             return target;
         }
 
+        /// <summary>
+        /// The mouse wheel enlarges the preview around the point under the cursor, or takes it back
+        /// towards the fitted preview, never smaller. imgScaleFactor is the shown scale of the
+        /// image; transformedX and transformedY are where the panel's corner lies in the enlarged
+        /// preview. Only the panel's view changes, not what is generated.
+        /// </summary>
         private void zoomImage(object sender, MouseEventArgs e) {
+            if (_image == null) {
+                return;
+            }
+            float fittedScale;
+            if (_image.Height >= _image.Width) {
+                fittedScale = ((float)panel1.Height / (float)_image.Height);
+            } else {
+                fittedScale = ((float)panel1.Width / (float)_image.Width);
+            }
+            // The preview as the other preview actions show it, with the white offset marked.
+            Bitmap preview = thresholdColor(preview_image_corrected ?? _original_preview_image, WhiteOffsetTrackBar.Value);
+            // A zoomed view fills the panel exactly. Anything else is the fitted preview, centred.
+            if (panel1.BackgroundImage == null || panel1.BackgroundImage.Size != panel1.Size) {
+                imgScaleFactor = fittedScale;
+                transformedX = (preview.Width - panel1.Width) / 2f;
+                transformedY = (preview.Height - panel1.Height) / 2f;
+            }
+            Point mouse_pos = panel1.PointToClient(Cursor.Position);
+            float scale = Math.Max(imgScaleFactor * (e.Delta > 0 ? 1.25f : 0.8f), fittedScale);
+            transformedX = (transformedX + mouse_pos.X) * scale / imgScaleFactor - mouse_pos.X;
+            transformedY = (transformedY + mouse_pos.Y) * scale / imgScaleFactor - mouse_pos.Y;
+            imgScaleFactor = scale;
+            if (scale == fittedScale) {
+                panel1.BackgroundImage = preview;
+                return;
+            }
+            // The enlarged preview stays over the panel: inside it where it is larger, else centred.
+            float zoom = scale / fittedScale;
+            transformedX = Math.Max(Math.Min(transformedX, preview.Width * zoom - panel1.Width), Math.Min(0, (preview.Width * zoom - panel1.Width) / 2));
+            transformedY = Math.Max(Math.Min(transformedY, preview.Height * zoom - panel1.Height), Math.Min(0, (preview.Height * zoom - panel1.Height) / 2));
+            // Only the part that the panel shows is cropped, then enlarged to the panel's size.
+            Bitmap shown = CropImage(preview, (int)(transformedX / zoom), (int)(transformedY / zoom), (int)(panel1.Width / zoom), (int)(panel1.Height / zoom));
+            panel1.BackgroundImage = resizeImage(shown, panel1.Width, panel1.Height);
         }
 
         private void Form1_FormClosing(object sender, FormClosingEventArgs e) {
@@ -177,8 +216,10 @@ namespace ImageToGcode {
             int dir = -1;
             int index = 0;
             // Reset per run, so the first burn of each file gets the initial laser-on line and the
-            // rapid positioning move that includes Z.
+            // rapid positioning move that includes Z, and that move sees the scan start at the
+            // image's left edge, in +X, whatever the previous run or the origin left behind.
             startPoint = true;
+            lastPosX = startX;
             byte s = 0;
             byte lastState = 0;
             bool lineFeedPassed = true;
@@ -418,8 +459,8 @@ namespace ImageToGcode {
         private void ReadParameter() {
             minPower = MinPowerTrackBar.Value;
             maxPower = MaxPowerTrackBar.Value;
-            // int.Parse throws on empty or non-numeric text. The designer limits the box to 5
-            // characters, but its content is not otherwise checked here.
+            // The box holds the value that PwmResTextBox_Leave settled on. The designer limits it
+            // to 5 characters, but its content is not otherwise checked here.
             pwmRes = int.Parse(PwmResTextBox.Text);
             // Trackbars show mm/s. G-code F is in mm/min, so the value is multiplied by 60.
             // Example: 100 mm/s becomes F6000.
@@ -486,6 +527,9 @@ namespace ImageToGcode {
             EndGCodeTextBox.Text = Properties.Settings.Default.endCode;
             startXtextBox.Text = Properties.Settings.Default.startX;
             startYtextBox.Text = Properties.Settings.Default.startY;
+            // Switching 1-bit mode on stores the current min power as lastMinValue, so the stored
+            // one is read after it.
+            OneBitColorCheckBox.Checked = Properties.Settings.Default.oneBitColor;
             lastMinValue = Properties.Settings.Default.lastMinValue;
         }
 
@@ -656,6 +700,8 @@ namespace ImageToGcode {
 
         private void LoadImageButton_Click(object sender, EventArgs e) {
             openFileDialog1.ShowDialog();
+            // Mono gives the focus back to no control after the dialog, which stops the mouse wheel.
+            LoadImageButton.Focus();
             imagePath = openFileDialog1.FileName.ToString();
             loadImage(imagePath);
         }
@@ -936,6 +982,7 @@ namespace ImageToGcode {
             if (pwmRes == 0) {
                 pwmRes = 255;
             }
+            PwmResTextBox.Text = pwmRes.ToString();
             PwmResTextBox.Visible = false;
             label3.Text = "Max Power: " + MaxPowerTrackBar.Value + " %";
         }

@@ -16,7 +16,7 @@ namespace ImageToGcode.Tests {
             Timer open = new Timer { Interval = 100 };
             open.Tick += (sender, e) => {
                 foreach (Form shown in Application.OpenForms) {
-                    if (shown != form) { open.Stop(); shown.AcceptButton.PerformClick(); return; }
+                    if (!(shown is Form1)) { open.Stop(); shown.AcceptButton.PerformClick(); return; }
                 }
             };
             open.Start();
