@@ -130,9 +130,18 @@ namespace ImageToGcode.Tests {
             return typeof(Form1).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
         }
 
+        /// <summary>A click on a control: a check box toggles, then Click is raised, as under the mouse.</summary>
+        public static void ClickOn(this Form1 form, string name) {
+            Call(typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance), form.Controls.Find(name, true)[0], EventArgs.Empty);
+        }
+
         public static void Raise(this Form1 form, string handler, EventArgs e) {
+            Call(typeof(Form1).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance), form, form, e);
+        }
+
+        static void Call(MethodInfo method, object target, params object[] arguments) {
             try {
-                typeof(Form1).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, e });
+                method.Invoke(target, arguments);
             } catch (TargetInvocationException ex) {
                 ExceptionDispatchInfo.Capture(ex.InnerException).Throw();
             }

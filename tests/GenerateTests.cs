@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Windows.Forms;
 using Xunit;
@@ -20,6 +21,98 @@ namespace ImageToGcode.Tests {
             // Image top at the highest Y, not mirrored; S is 255 - gray at 0-100 % power.
             Assert.Equal("255 0 0\n191 127 63\n", Driver.Burned(gcode, 2, 3));
             Assert.Equal(2, form.Get<ProgressBar>("progressBar1").Maximum);
+        }
+
+        [Fact]
+        public void OriginButtonsPutACornerOrTheCentreOnTheTypedPoint() {
+            Form1 form = Driver.Start();
+            // 0.2 mm square, dark pixel top left: the scan meets it going -X, at its right edge.
+            string image = Driver.Image("origin.png", new[] { 0, 255 }, new[] { 255, 255 });
+            form.Drop(image);
+            form.Get<TextBox>("startXtextBox").Text = "10";
+            form.Get<TextBox>("startYtextBox").Text = "20";
+            form.Get<TextBox>("startZtextBox").Text = "5";
+            string[] buttons = { "OriginButton1", "OriginButton2", "OriginButton3", "OriginButton4", "OriginButton5" };
+            string[] moves = { "G1 X10.1 Y20.1 Z5", "G1 X9.9 Y20.1 Z5", "G1 X9.9 Y19.9 Z5", "G1 X10.1 Y19.9 Z5", "G1 X10 Y20 Z5" };
+            for (int i = 0; i < buttons.Length; i++) {
+                form.Get<CheckBox>("OriginCheckBox").Checked = true;
+                Assert.All(buttons, name => Assert.True(form.Get<Button>(name).Visible));
+                form.Get<Button>(buttons[i]).PerformClick();
+                Assert.False(form.Get<Button>(buttons[i]).Visible);
+                Assert.Contains("\nM106 S1\n" + moves[i] + " F24000\n", form.Generate(image));
+            }
+        }
+
+        [Fact]
+        public void CommandsHeaderAndFooterGoInTheirPlaces() {
+            Form1 form = Driver.Start();
+            form.Get<TextBox>("LaserONtextBox").Text = "M3";
+            form.Get<TextBox>("LaserOFFtextBox").Text = "M5";
+            form.Get<TextBox>("StartGCodeTextBox").Text = "G28";
+            form.Get<TextBox>("EndGCodeTextBox").Text = "M84";
+            form.Raise("updateParameterView", EventArgs.Empty);
+            // An emptied command box takes the command back.
+            form.Get<TextBox>("LaserOFFtextBox").Text = "";
+            form.Raise("updateParameterView", EventArgs.Empty);
+            Assert.Equal("M5", form.Text("LaserOFFtextBox"));
+
+            string image = Driver.Image("commands.png", new[] { 0, 255, 0 });
+            form.Drop(image);
+            string gcode = form.Generate(image);
+            Assert.Contains("G90 ; Absolute coordinates\n\n; Custom start Gcode:\nG28\n\n; General Gcode:\n\nM3 S1\n", gcode);
+            Assert.Contains("\nM3 S255\nG1 X0.1 F6000\nM5\n", gcode);
+            Assert.EndsWith("\nM5\n\n; Custom end Gcode:\nM84", gcode);
+            Assert.Equal("255 0 255\n", Driver.Burned(gcode, 1, 3, "M5"));
+
+            // Only the last line of a command box is kept at the next start.
+            form.Get<TextBox>("LaserONtextBox").Text = "G4 P0\r\nM3";
+            form.Close();
+            Assert.Equal("M3", Driver.Restart().Text("LaserONtextBox"));
+        }
+
+        [Fact]
+        public void OverscanRunsUpToEachSegmentAtTravelSpeed() {
+            Form1 form = Driver.Start();
+            string image = Driver.Image("overscan.png", new[] { 0, 255, 0 }, new[] { 0, 255, 0 });
+            form.Drop(image);
+            string plain = form.Generate(image);
+            form.Get<CheckBox>("OverscanCheckBox").Checked = true;
+            string overscan = form.Generate(image);
+            Assert.Equal(Driver.Burned(plain, 2, 3), Driver.Burned(overscan, 2, 3));
+            // +X: from 3 mm before the segment; -X, after a row turn with the laser on: from 3 mm beyond it.
+            Assert.Contains("\nG1 X0.2 Y0 F24000\n", plain);
+            Assert.Contains("\nG1 X-2.8 Y0 F24000\nG1 X0.2\n", overscan);
+            Assert.Contains("\nM107\nG1 X3.3 Y0.1 F24000\nG1 X0.3\n", overscan);
+        }
+
+        [Fact]
+        public void GrayMapsToPowerBetweenMinAndMaxBelowTheWhiteOffset() {
+            Form1 form = Driver.Start();
+            form.Get<TrackBar>("MaxPowerTrackBar").Value = 80;
+            form.Get<TrackBar>("MinPowerTrackBar").Value = 10;
+            form.Get<TextBox>("PwmResTextBox").Text = "1000";
+            form.Raise("PwmResTextBox_Leave", EventArgs.Empty);
+            string image = Driver.Image("power.png", new[] { 0, 51, 127, 200, 255 });
+            form.Drop(image);
+            form.Get<TrackBar>("WhiteOffsetTrackBar").Value = 200;
+            form.Raise("WhiteOffsetTrackBar_Scroll", EventArgs.Empty);
+            // 10 to 80 % of 1000: 100 + (255 - gray) * 700 / 255, rounded; 200 and above is white.
+            Assert.Equal("800 660 451 0 0\n", Driver.Burned(form.Generate(image), 1, 5));
+        }
+
+        [Fact]
+        public void RowsRunBothWaysAndSegmentsEndAtPixelEdges() {
+            Form1 form = Driver.Start();
+            // Travel at burn speed: travel moves carry no F.
+            form.Get<TrackBar>("TravelSpeedTrackBar").Value = 100;
+            form.Raise("updateParameterView", EventArgs.Empty);
+            string image = Driver.Image("serpentine.png", new[] { 255, 0, 0, 255 }, new[] { 255, 0, 128, 255 }, new[] { 0, 255, 255, 0 });
+            form.Drop(image);
+            string gcode = form.Generate(image);
+            Assert.Equal("0 255 255 0\n0 255 127 0\n255 0 0 255\n", Driver.Burned(gcode, 3, 4));
+            // Row 1 runs -X from its right, row 2 +X from its left.
+            Assert.Contains("\nG1 X0.3 Y0.1\nM106 S127\nG1 X0.2\nM106 S255\nG1 X0.1\n", gcode);
+            Assert.Contains("\nG1 X0.1 Y0.2\nM106 S255\nG1 X0.3\n", gcode);
         }
     }
 }

@@ -1,6 +1,8 @@
+using System;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -41,6 +43,55 @@ namespace ImageToGcode.Tests {
             // Grayscale: red weighs 0.299.
             Color middle = preview.GetPixel(preview.Width / 2, preview.Height / 2);
             Assert.Equal(new[] { 76, 76, 76 }, new int[] { middle.R, middle.G, middle.B });
+        }
+
+        [Fact]
+        public void SizeBoxesKeepThePixelProportions() {
+            Form1 form = Driver.Start();
+            TextBox width = form.Get<TextBox>("outputWidthTextBox"), height = form.Get<TextBox>("outputHeightTextBox");
+            // Without an image a box is only formatted.
+            width.Text = "5.5";
+            form.Raise("outputWidthTextBox_Leave", EventArgs.Empty);
+            Assert.Equal("05.50 x ", width.Text + " x " + height.Text);
+
+            string image = Driver.Image("size.png", new[] { 0, 0, 0, 0 }, new[] { 0, 0, 0, 0 });
+            form.Drop(image);
+            width.Text = "1";
+            form.Raise("outputWidthTextBox_Leave", EventArgs.Empty);
+            Assert.Equal("01.00 x 00.50", width.Text + " x " + height.Text);
+            height.Text = "0.3";
+            form.Raise("outputHeightTextBox_Leave", EventArgs.Empty);
+            Assert.Equal("00.60 x 00.30", width.Text + " x " + height.Text);
+            // Generation makes 0.6 x 0.3 mm at 10 lines a mm.
+            form.Generate(image);
+            Assert.Equal("6 x 3", form.Field("imgWidth_pix") + " x " + form.Field("imgHeight_pix"));
+        }
+
+        [Fact]
+        public void SharpAndSmoothMirrorEachOtherAndChooseTheResampling() {
+            Form1 form = Driver.Start();
+            CheckBox sharp = form.Get<CheckBox>("SharpCheckBox"), smooth = form.Get<CheckBox>("SmoothCheckBox");
+            string image = Driver.Image("sharp.png", new[] { 0, 0, 255, 255 }, new[] { 0, 0, 255, 255 }, new[] { 0, 0, 255, 255 });
+            form.Drop(image);
+            // Twice the size: each pixel becomes four.
+            form.Get<TextBox>("outputWidthTextBox").Text = "0.8";
+            form.Raise("outputWidthTextBox_Leave", EventArgs.Empty);
+            Panel panel = form.Get<Panel>("panel1");
+            Image before = panel.BackgroundImage;
+
+            sharp.Checked = true;
+            Assert.False(smooth.Checked);
+            Bitmap preview = (Bitmap)panel.BackgroundImage;
+            Assert.NotSame(before, preview);
+            Assert.Equal(new[] { 0, 255 }, new int[] { preview.GetPixel(preview.Width / 2 - 1, preview.Height / 2).R, preview.GetPixel(preview.Width / 2 + 1, preview.Height / 2).R });
+            string nearest = Driver.Burned(form.Generate(image), 6, 8);
+            Assert.Equal(string.Concat(Enumerable.Repeat("255 255 255 255 0 0 0 0\n", 6)), nearest);
+
+            // Bicubic blends the border between black and white.
+            smooth.Checked = true;
+            Assert.False(sharp.Checked);
+            Assert.InRange(((Bitmap)panel.BackgroundImage).GetPixel(preview.Width / 2, preview.Height / 2).R, 1, 254);
+            Assert.Contains(Driver.Burned(form.Generate(image), 6, 8).Split(' ', '\n'), power => power != "" && int.Parse(power) > 0 && int.Parse(power) < 255);
         }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using Xunit;
@@ -48,6 +49,26 @@ namespace ImageToGcode.Tests {
             } finally {
                 AppDomain.Unload(domain);
             }
+        }
+
+        [Fact]
+        public void TopStripDragsTheWindowAndExitClosesIt() {
+            Form1 form = Driver.Start();
+            Point start = form.Location;
+            form.Raise("panel2_MouseDown", new MouseEventArgs(MouseButtons.Left, 1, 10, 10, 0));
+            form.Raise("panel2_MouseMove", new MouseEventArgs(MouseButtons.Left, 0, 60, 30, 0));
+            Assert.Equal(new Point(start.X + 50, start.Y + 20), form.Location);
+            form.Raise("panel2_MouseUp", new MouseEventArgs(MouseButtons.Left, 1, 60, 30, 0));
+            form.Raise("panel2_MouseMove", new MouseEventArgs(MouseButtons.None, 0, 90, 90, 0));
+            Assert.Equal(new Point(start.X + 50, start.Y + 20), form.Location);
+
+            Button exit = form.Get<Button>("Exit_button");
+            form.Raise("Exit_button_MouseMove", new MouseEventArgs(MouseButtons.None, 0, 5, 5, 0));
+            Assert.Equal(Color.WhiteSmoke, exit.ForeColor);
+            form.Raise("Exit_button_MouseLeave", EventArgs.Empty);
+            Assert.Equal(SystemColors.ControlDark, exit.ForeColor);
+            exit.PerformClick();
+            Assert.True(form.IsDisposed);
         }
     }
 }
