@@ -11,14 +11,17 @@ namespace ImageToGcode.Tests {
         [Fact]
         public void LoadImageButtonAndDropBothLoadTheImage() {
             Form1 form = Driver.Start();
-            string png = Driver.Image("load.png", new[] { 0, 100, 200 }, new[] { 50, 150, 255 });
+            // Alone in its folder: on closing, Mono's file dialog waits for the thread that makes
+            // thumbnails of the folder's pictures, and that thread can wait for the dialog.
+            Directory.CreateDirectory(Path.Combine(Driver.Folder, "dialog"));
+            string png = Driver.Image(Path.Combine("dialog", "load.png"), new[] { 0, 100, 200 }, new[] { 50, 150, 255 });
             OpenFileDialog dialog = (OpenFileDialog)form.Field("openFileDialog1");
             dialog.FileName = png;
-            // The file dialog is modal: a timer on the same thread presses its Open button.
-            Timer open = new Timer { Interval = 100 };
+            // The file dialog is modal: a timer on the same thread closes it with OK.
+            Timer open = new Timer { Interval = 500 };
             open.Tick += (sender, e) => {
                 foreach (Form shown in Application.OpenForms) {
-                    if (!(shown is Form1)) { open.Stop(); shown.AcceptButton.PerformClick(); return; }
+                    if (!(shown is Form1)) { open.Stop(); shown.DialogResult = DialogResult.OK; return; }
                 }
             };
             open.Start();
