@@ -36,9 +36,9 @@ namespace ImageToGcode.Tests {
         }
 
         /// <summary>
-        /// Writes an image of the given gray levels, rows from the top, into this run's folder. A
-        /// PNG names its density, 254 dpi (10 pixels a mm), in a pHYs chunk, which libgdiplus does
-        /// not write by itself; a BMP names none.
+        /// Writes a PNG of the given gray levels, rows from the top, into this run's folder. It
+        /// names its density, 254 dpi (10 pixels a mm), in a pHYs chunk, which libgdiplus does not
+        /// write by itself.
         /// </summary>
         public static string Image(string name, params int[][] rows) {
             string path = Path.Combine(Folder, name);
@@ -46,7 +46,6 @@ namespace ImageToGcode.Tests {
                 for (int y = 0; y < rows.Length; y++) {
                     for (int x = 0; x < rows[y].Length; x++) { bitmap.SetPixel(x, y, Color.FromArgb(rows[y][x], rows[y][x], rows[y][x])); }
                 }
-                if (name.EndsWith(".bmp")) { bitmap.Save(path, ImageFormat.Bmp); return path; }
                 MemoryStream png = new MemoryStream();
                 bitmap.Save(png, ImageFormat.Png);
                 byte[] bytes = png.ToArray();
