@@ -332,10 +332,9 @@ namespace ImageToGcode {
                         // Segment end (on, then off). The laser is set to the power of the pixel
                         // that burned, then the head moves through to its end at burn speed.
                         if (oneBitColor) {
-                            // In one-bit mode the power is maxPower scaled to 0..255 when a
-                            // laser-on command exists. Without one, a bare S word carries the raw
-                            // percentage.
-                            if (laserOnCommand != "") { writer.WriteLine(laserOnCommand + " S" + (int)(maxPower * 255 / 100) + ""); } else { writer.WriteLine("S" + maxPower + ""); }
+                            // In one-bit mode the power is maxPower scaled to the PWM range, with
+                            // or without a laser-on command.
+                            if (laserOnCommand != "") { writer.WriteLine(laserOnCommand + " S" + (int)(maxPower * pwmRes / 100) + ""); } else { writer.WriteLine("S" + (int)(maxPower * pwmRes / 100) + ""); }
                         } else {
                             // lastPower is the PWM value of the previous pixel, which is the last
                             // pixel of the segment being closed.
@@ -368,7 +367,7 @@ namespace ImageToGcode {
                         // on.
                         if (posX == lastPosX) {
                             if (oneBitColor) {
-                                if (laserOnCommand != "") { writer.WriteLine(laserOnCommand + " S" + (int)(maxPower * 255 / 100) + ""); } else { writer.WriteLine("S" + maxPower + ""); }
+                                if (laserOnCommand != "") { writer.WriteLine(laserOnCommand + " S" + (int)(maxPower * pwmRes / 100) + ""); } else { writer.WriteLine("S" + (int)(maxPower * pwmRes / 100) + ""); }
                             } else {
                                 if (laserOnCommand != "") { writer.WriteLine(laserOnCommand + " S" + lastPower + ""); } else { writer.WriteLine("S" + lastPower + ""); }
                             }
@@ -460,8 +459,9 @@ namespace ImageToGcode {
             minPower = MinPowerTrackBar.Value;
             maxPower = MaxPowerTrackBar.Value;
             // The box holds the value that PwmResTextBox_Leave settled on. The designer limits it
-            // to 5 characters, but its content is not otherwise checked here.
-            pwmRes = int.Parse(PwmResTextBox.Text);
+            // to 5 characters, but its content is not otherwise checked here. A click empties it
+            // until it is left, and empty keeps the previous pwmRes, as there.
+            if (PwmResTextBox.Text != "") { pwmRes = int.Parse(PwmResTextBox.Text); }
             // Trackbars show mm/s. G-code F is in mm/min, so the value is multiplied by 60.
             // Example: 100 mm/s becomes F6000.
             feedrate = SpeedTrackBar.Value * 60;
@@ -548,7 +548,7 @@ namespace ImageToGcode {
             Properties.Settings.Default.startX = startXtextBox.Text;
             Properties.Settings.Default.startY = startYtextBox.Text;
             Properties.Settings.Default.lastMinValue = lastMinValue;
-            Properties.Settings.Default.pwmRes = PwmResTextBox.Text;
+            Properties.Settings.Default.pwmRes = pwmRes.ToString();
 
             if (SaveSlot1.Checked) {
                 Properties.Settings.Default.minPower1 = minPower;

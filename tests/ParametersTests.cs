@@ -26,6 +26,11 @@ namespace ImageToGcode.Tests {
             box.Text = "0";
             form.Raise("PwmResTextBox_Leave", EventArgs.Empty);
             Assert.Equal("255 127\n", Driver.Burned(form.Generate(image), 1, 2));
+            // Emptied by a click and not yet left, the box keeps the scale for Generate and closing.
+            form.Raise("PwmResTextBox_Click", EventArgs.Empty);
+            Assert.Equal("255 127\n", Driver.Burned(form.Generate(image), 1, 2));
+            form.Close();
+            Assert.Equal("255", Driver.Restart().Text("PwmResTextBox"));
         }
 
         [Fact]
@@ -112,6 +117,10 @@ namespace ImageToGcode.Tests {
             Assert.Equal(new[] { Color.FromArgb(0, 0, 0), Color.FromArgb(0, 0, 0), Color.FromArgb(135, 206, 250) },
                 new[] { preview.GetPixel(preview.Width / 8, preview.Height / 2), preview.GetPixel(3 * preview.Width / 8, preview.Height / 2), preview.GetPixel(5 * preview.Width / 8, preview.Height / 2) });
             Assert.Equal("204 204 0 0\n", Driver.Burned(form.Generate(image), 1, 4));
+            // Max power follows the PWM scale.
+            form.Get<TextBox>("PwmResTextBox").Text = "1000";
+            form.Raise("PwmResTextBox_Leave", EventArgs.Empty);
+            Assert.Equal("800 800 0 0\n", Driver.Burned(form.Generate(image), 1, 4));
             form.Get<CheckBox>("OneBitColorCheckBox").Checked = false;
             Assert.Equal("Min Power: 30 %", form.Text("label2"));
         }
