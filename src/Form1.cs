@@ -50,6 +50,8 @@ namespace ImageToGcode {
         private double startZ;
         private double startXoffset;
         private double startYoffset;
+        private double startXtyped;
+        private double startYtyped;
         private double overscanDist = 3;
         private double laserResV;
         private double laserResH;
@@ -483,9 +485,10 @@ namespace ImageToGcode {
 
             // The origin offset chosen with the corner buttons is subtracted, so the chosen corner
             // or centre of the image lands on the typed coordinates. Parsing always uses invariant
-            // culture, so a decimal point is required.
-            if (startXtextBox.Text != "") { startX = Double.Parse(startXtextBox.Text, CultureInfo.InvariantCulture) - startXoffset; }
-            if (startYtextBox.Text != "") { startY = Double.Parse(startYtextBox.Text, CultureInfo.InvariantCulture) - startYoffset; }
+            // culture, so a decimal point is required. The typed values are kept apart, as an
+            // emptied box gets them back.
+            if (startXtextBox.Text != "") { startXtyped = Double.Parse(startXtextBox.Text, CultureInfo.InvariantCulture); startX = startXtyped - startXoffset; }
+            if (startYtextBox.Text != "") { startYtyped = Double.Parse(startYtextBox.Text, CultureInfo.InvariantCulture); startY = startYtyped - startYoffset; }
             if (startZtextBox.Text != "") { startZ = Double.Parse(startZtextBox.Text, CultureInfo.InvariantCulture); }
             // Empty command boxes leave the previous command in place instead of clearing it.
             if (LaserONtextBox.Text != "") { laserOnCommand = LaserONtextBox.Text; }
@@ -699,9 +702,11 @@ namespace ImageToGcode {
         }
 
         private void LoadImageButton_Click(object sender, EventArgs e) {
-            openFileDialog1.ShowDialog();
+            DialogResult result = openFileDialog1.ShowDialog();
             // Mono gives the focus back to no control after the dialog, which stops the mouse wheel.
             LoadImageButton.Focus();
+            // Cancel keeps the image and the path that were loaded before.
+            if (result != DialogResult.OK) { return; }
             imagePath = openFileDialog1.FileName.ToString();
             loadImage(imagePath);
         }
@@ -1096,9 +1101,8 @@ namespace ImageToGcode {
 
         private void panel1_DragDrop(object sender, DragEventArgs e) {
             string[] s = (string[])e.Data.GetData(DataFormats.FileDrop, false);
-            imagePath = "";
-            for (int i = 0; i < s.Length; i++)
-                imagePath = imagePath + s[i];
+            // Of several files dropped at once, the first is loaded.
+            imagePath = s[0];
             loadImage(imagePath);
         }
 
@@ -1255,7 +1259,7 @@ namespace ImageToGcode {
 
         /// <summary>
         /// Shared handler for parameter controls. It reads them back, clamps min to max (or to 0 in
-        /// one-bit mode), and refills empty origin boxes from the last parsed values.
+        /// one-bit mode), and refills empty origin boxes from the last typed values.
         /// </summary>
         private void updateParameterView(object sender, EventArgs e) {
             ReadParameter();
@@ -1270,9 +1274,9 @@ namespace ImageToGcode {
             label6.Text = "Burn Speed: " + SpeedTrackBar.Value + " mm/s";
             label7.Text = "Travel Speed: " + TravelSpeedTrackBar.Value + " mm/s";
             label10.Text = "Vertical Resolution: " + (1 / (200 / (double)ResTrackBar.Value)) + " mm";
-            if (startXtextBox.Text == "") { startXtextBox.Text = startX.ToString(); }
-            if (startYtextBox.Text == "") { startYtextBox.Text = startY.ToString(); }
-            if (startZtextBox.Text == "") { startZtextBox.Text = startZ.ToString(); }
+            if (startXtextBox.Text == "") { startXtextBox.Text = startXtyped.ToString(CultureInfo.InvariantCulture); }
+            if (startYtextBox.Text == "") { startYtextBox.Text = startYtyped.ToString(CultureInfo.InvariantCulture); }
+            if (startZtextBox.Text == "") { startZtextBox.Text = startZ.ToString(CultureInfo.InvariantCulture); }
             LaserONtextBox.Text = laserOnCommand;
             LaserOFFtextBox.Text = laserOffCommand;
 

@@ -68,9 +68,9 @@ namespace ImageToGcode.Tests {
             return path;
         }
 
-        /// <summary>Drops a file on the preview, as Explorer hands it over.</summary>
-        public static void Drop(this Form1 form, string path) {
-            form.Raise("panel1_DragDrop", new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { path }), 0, 0, 0, DragDropEffects.All, DragDropEffects.All));
+        /// <summary>Drops files on the preview, as Explorer hands them over.</summary>
+        public static void Drop(this Form1 form, params string[] paths) {
+            form.Raise("panel1_DragDrop", new DragEventArgs(new DataObject(DataFormats.FileDrop, paths), 0, 0, 0, DragDropEffects.All, DragDropEffects.All));
         }
 
         /// <summary>Generate G-Code; returns the file written next to the image.</summary>

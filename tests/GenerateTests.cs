@@ -1,5 +1,7 @@
 using System;
+using System.Globalization;
 using System.IO;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -40,6 +42,21 @@ namespace ImageToGcode.Tests {
                 form.Get<Button>(buttons[i]).PerformClick();
                 Assert.False(form.Get<Button>(buttons[i]).Visible);
                 Assert.Contains("\nM106 S1\n" + moves[i] + " F24000\n", form.Generate(image));
+            }
+            // An emptied box gets the typed value back, whatever origin was chosen before or after
+            // it was read, also where the locale writes a decimal comma.
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try {
+                form.Get<TextBox>("startXtextBox").Text = "10.5";
+                form.Raise("updateParameterView", EventArgs.Empty);
+                form.Get<CheckBox>("OriginCheckBox").Checked = true;
+                form.Get<Button>("OriginButton2").PerformClick();
+                form.Get<TextBox>("startXtextBox").Text = "";
+                form.Raise("updateParameterView", EventArgs.Empty);
+                Assert.Equal("10.5", form.Text("startXtextBox"));
+            } finally {
+                Thread.CurrentThread.CurrentCulture = culture;
             }
         }
 

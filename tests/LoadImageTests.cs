@@ -17,11 +17,12 @@ namespace ImageToGcode.Tests {
             string png = Driver.Image(Path.Combine("dialog", "load.png"), new[] { 0, 100, 200 }, new[] { 50, 150, 255 });
             OpenFileDialog dialog = (OpenFileDialog)form.Field("openFileDialog1");
             dialog.FileName = png;
-            // The file dialog is modal: a timer on the same thread closes it with OK.
+            // The file dialog is modal: a timer on the same thread clicks its Open, or Cancel.
+            bool accept = true;
             Timer open = new Timer { Interval = 500 };
             open.Tick += (sender, e) => {
                 foreach (Form shown in Application.OpenForms) {
-                    if (!(shown is Form1)) { open.Stop(); shown.DialogResult = DialogResult.OK; return; }
+                    if (!(shown is Form1)) { open.Stop(); (accept ? shown.AcceptButton : shown.CancelButton).PerformClick(); return; }
                 }
             };
             open.Start();
@@ -32,13 +33,14 @@ namespace ImageToGcode.Tests {
             Panel panel = form.Get<Panel>("panel1");
             Assert.Equal(new Size(panel.Width, (int)(2 * (float)panel.Width / 3 + 0.5)), panel.BackgroundImage.Size);
 
-            // A BMP names no density: it reads as 96 dpi, as on Windows.
+            // A BMP names no density: it reads as 96 dpi, as on Windows. Of two files dropped at
+            // once, the first is loaded.
             string bmp = Path.Combine(Driver.Folder, "red.bmp");
             using (Bitmap red = new Bitmap(4, 5)) {
                 using (Graphics g = Graphics.FromImage(red)) { g.Clear(Color.Red); }
                 red.Save(bmp, ImageFormat.Bmp);
             }
-            form.Drop(bmp);
+            form.Drop(bmp, png);
             Assert.Equal("4  ✕  5, 96 dpi", form.Text("label1"));
             Assert.Equal("1.06 x 1.32", form.Text("outputWidthTextBox") + " x " + form.Text("outputHeightTextBox"));
             Bitmap preview = (Bitmap)panel.BackgroundImage;
@@ -46,6 +48,13 @@ namespace ImageToGcode.Tests {
             // Grayscale: red weighs 0.299.
             Color middle = preview.GetPixel(preview.Width / 2, preview.Height / 2);
             Assert.Equal(new[] { 76, 76, 76 }, new int[] { middle.R, middle.G, middle.B });
+
+            // Cancel keeps the dropped image, and Generate writes next to it.
+            accept = false;
+            open.Start();
+            form.Get<Button>("LoadImageButton").PerformClick();
+            Assert.Equal("4  ✕  5, 96 dpi", form.Text("label1"));
+            form.Generate(bmp);
         }
 
         [Fact]
