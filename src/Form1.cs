@@ -157,6 +157,7 @@ namespace ImageToGcode {
                 g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
             }
             g.DrawImage(image, 0, 0, new_width, new_height);
+            g.Dispose();
             return new_image_local;
         }
 
@@ -812,7 +813,7 @@ namespace ImageToGcode {
             // The label shows the original size and DPI before the grayscale conversion replaces
             // _image.
             label1.Text = _image.Size.Width.ToString() + "  ✕  " + _image.Size.Height.ToString() + ", " + _image.HorizontalResolution.ToString("0") + " dpi";
-            _image = imgGrayscale(_image);
+            using (Bitmap fileImage = _image) { _image = imgGrayscale(fileImage); }
 
             // The preview is scaled so its longer side fills the panel.
             if (_image.Height >= _image.Width) {
@@ -865,7 +866,7 @@ namespace ImageToGcode {
             int height = Convert.ToInt16(Convert.ToDouble(_image.Height) * imgScaleFactorX);
             int width = Convert.ToInt16(Convert.ToDouble(_image.Width) * imgScaleFactorX);
             _original_preview_image = (Bitmap)(resizeImage(_image, width, height));
-            _original_preview_image.SetResolution(imgResH, imgResH);
+            _original_preview_image.SetResolution(imgResH, imgResV);
 
             if (InvertCheckBox.Checked == true) {
                 _original_preview_image = invertImage(_original_preview_image);
@@ -1253,7 +1254,7 @@ namespace ImageToGcode {
                     MinPowerTrackBar.Value = MaxPowerTrackBar.Value - 1;
                 }
                 label2.Text = "Min Power: " + MinPowerTrackBar.Value + " %";
-                update_Image_White_Balance(_original_preview_image, WhiteOffsetTrackBar.Value);
+                update_Image_White_Balance(preview_image_corrected ?? _original_preview_image, WhiteOffsetTrackBar.Value);
             }
         }
 
