@@ -288,8 +288,8 @@ namespace ImageToGcode {
                         if (startPoint) {
                             if (laserOnCommand != "") { writer.WriteLine(laserOnCommand + " S" + stdPower + ""); }
                             // When the scan runs in +X, the segment begins one pitch before posX
-                            // to cancel the offset added at line 174. When it runs in -X, posX is
-                            // used as is.
+                            // to cancel the laser_diameter added to posX. When it runs in -X, posX
+                            // is used as is.
                             if (posX > lastPosX) { writer.Write(string.Format(CultureInfo.InvariantCulture, "G1 X{0:G} Y{1:G} Z{2:G}", posX - laser_diameter, posY, startZ)); } else if (posX < lastPosX) { writer.Write(string.Format(CultureInfo.InvariantCulture, "G1 X{0:G} Y{1:G} Z{2:G}", posX, posY, startZ)); } else { writer.Write(string.Format(CultureInfo.InvariantCulture, "G1 X{0:G} Y{1:G} Z{2:G}", posX, posY, startZ)); }
                             writer.Write(string.Format(CultureInfo.InvariantCulture, " F{0}\n", travelSpeed));
                             lastSpeed = travelSpeed;
@@ -1152,7 +1152,7 @@ namespace ImageToGcode {
                 imgWidth_mm = Double.Parse(outputWidthTextBox.Text, CultureInfo.InvariantCulture);
                 if (_image != null) {
                     // Keeps the aspect ratio. Typing a width recomputes the height from the pixel
-                    // proportions, and the same holds the other way at line 927.
+                    // proportions, and outputHeightTextBox_Leave does the same the other way.
                     double scale = (double)imgWidth_mm / (double)_image.Width;
                     imgHeight_mm = _image.Height * scale;
                     outputHeightTextBox.Text = String.Format(CultureInfo.InvariantCulture, "{0:00.00}", imgHeight_mm);
