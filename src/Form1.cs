@@ -708,7 +708,7 @@ namespace ImageToGcode {
             LoadImageButton.Focus();
             // Cancel keeps the image and the path that were loaded before.
             if (result != DialogResult.OK) { return; }
-            imagePath = openFileDialog1.FileName.ToString();
+            imagePath = openFileDialog1.FileName;
             loadImage(imagePath);
         }
 
@@ -1153,7 +1153,7 @@ namespace ImageToGcode {
                 if (_image != null) {
                     // Keeps the aspect ratio. Typing a width recomputes the height from the pixel
                     // proportions, and outputHeightTextBox_Leave does the same the other way.
-                    double scale = (double)imgWidth_mm / (double)_image.Width;
+                    double scale = imgWidth_mm / _image.Width;
                     imgHeight_mm = _image.Height * scale;
                     outputHeightTextBox.Text = String.Format(CultureInfo.InvariantCulture, "{0:00.00}", imgHeight_mm);
                 }
@@ -1166,7 +1166,7 @@ namespace ImageToGcode {
             if (outputHeightTextBox.Text != "") {
                 imgHeight_mm = Double.Parse(outputHeightTextBox.Text, CultureInfo.InvariantCulture);
                 if (_image != null) {
-                    double scale = (double)imgHeight_mm / (double)Convert.ToDouble(_image.Height);
+                    double scale = imgHeight_mm / _image.Height;
                     imgWidth_mm = _image.Width * scale;
                     outputWidthTextBox.Text = String.Format(CultureInfo.InvariantCulture, "{0:00.00}", imgWidth_mm);
                 }
