@@ -500,8 +500,7 @@ namespace ImageToGcode {
         }
 
         private string ReadParametersToString() {
-            string outputParameters = "";
-            outputParameters = "; Parameters:\n;\n;    " + label2.Text + "\n;    " + label3.Text + "\n;    PWM Resolution: " + PwmResTextBox.Text + "\n;    " + label6.Text + "\n;    " + label7.Text
+            string outputParameters = "; Parameters:\n;\n;    " + label2.Text + "\n;    " + label3.Text + "\n;    PWM Resolution: " + PwmResTextBox.Text + "\n;    " + label6.Text + "\n;    " + label7.Text
                 + "\n;    " + label10.Text + "\n;    " + label22.Text
                 + "\n;\n; Size:\n;\n;    Width: " + outputWidthTextBox.Text + " mm\n;    Height: " + outputHeightTextBox.Text
                 + " mm\n;\n; Origin location:\n;\n;    X " + startXtextBox.Text + " mm\n;    Y " + startYtextBox.Text + " mm\n;    Z " + startZtextBox.Text + " mm\n\n";
@@ -856,7 +855,7 @@ namespace ImageToGcode {
                 return;
             }
             //Interpolation dedicated for real time preview image
-            double imgScaleFactorX = 0;
+            double imgScaleFactorX;
 
             if (_image.Height >= _image.Width) {
                 imgScaleFactorX = ((double)panel1.Height / (double)_image.Height);
@@ -1289,9 +1288,8 @@ namespace ImageToGcode {
         /// counts as white.
         /// </summary>
         private void panel1_MouseMove(object sender, MouseEventArgs e) {
-            Point mouse_pos = new Point(0, 0);
+            Point mouse_pos = panel1.PointToClient(Cursor.Position);
             Point image_pos = new Point(0, 0);
-            mouse_pos = panel1.PointToClient(Cursor.Position);
             if (doneLoadingImage) {
                 Bitmap image;
                 if (preview_image_corrected != null) {
